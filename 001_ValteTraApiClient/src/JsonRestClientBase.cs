@@ -1,0 +1,225 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace ValteTra.ApiClient
+{
+    public class JsonRestClientBase<TError> : IDisposable
+    {
+        private const string DEFAULT_MEDIA_TYPE = "application/json";
+
+        #region Properties
+
+        public HttpClient Client { get; set; }
+        public Action HandleUnauthorized { get; set; }
+        public Action<HttpStatusCode, TError> HandleError { get; set; }
+        public int HandleErrorMinLevel { get; set; } = 400;
+        public Action<string> Log { get; set; }
+
+        #endregion
+
+        #region Construction
+
+        public JsonRestClientBase(string baseAddress, string deviceType = null, string appVersion = null, HttpMessageHandler httpMessageHandler = null)
+        {
+            Client = httpMessageHandler != null
+                ? new HttpClient(httpMessageHandler)
+                : new HttpClient();
+            Client.Timeout = TimeSpan.FromMinutes(5);
+            Client.BaseAddress = new Uri(baseAddress);
+            Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(DEFAULT_MEDIA_TYPE));
+
+            // --------------- Optional properties after Construction
+            if (!string.IsNullOrWhiteSpace(deviceType))
+            {
+                Client.DefaultRequestHeaders.Add("Device-Type", deviceType);
+            }
+
+            if (!string.IsNullOrWhiteSpace(appVersion))
+            {
+                Client.DefaultRequestHeaders.Add("App-Version", appVersion);
+            }
+        }
+
+        #endregion
+
+        #region Public Implementation
+
+        public virtual Task<RestResponse<T, TError>> SendAsync<T>(CancellationToken cancellationToken, HttpMethod httpMethod, string requestUri, params object[] args)
+        {
+            return SendRequestAsync<T>(cancellationToken, null, httpMethod, requestUri, args);
+        }
+
+        public virtual async Task<RestResponse<T, TError>> SendAsync<T>(CancellationToken cancellationToken, object o, HttpMethod httpMethod, string requestUri, params object[] args)
+        {
+            string serializedRequest = string.Empty;
+            if (o != null)
+            {
+                serializedRequest = JsonConvert.SerializeObject(o);
+            }
+            return await SendRequestAsync<T>(cancellationToken, new StringContent(serializedRequest, Encoding.UTF8, DEFAULT_MEDIA_TYPE), httpMethod, requestUri, args).ConfigureAwait(false);
+        }
+
+        public virtual Task<RestResponse<T, TError>> SendAsync<T>(CancellationToken cancellationToken, HttpContent content, HttpMethod httpMethod, string requestUri, params object[] args)
+        {
+            return SendRequestAsync<T>(cancellationToken, content, httpMethod, requestUri, args);
+        }
+
+        internal async Task<RestResponse<T, TError>> SendRequestAsync<T>(CancellationToken cancellationToken, HttpContent content, HttpMethod httpMethod, string requestUri, params object[] args)
+        {
+            requestUri = string.Format(requestUri, args);
+
+            Stopwatch processingStopWatch = null;
+            StringBuilder diagnosticsOutput = null;
+            if (Log != null)
+            {
+                processingStopWatch = new Stopwatch();
+                processingStopWatch.Start();
+
+                diagnosticsOutput = new StringBuilder();
+
+                diagnosticsOutput.AppendLine($"[ API Client - {requestUri} - Start ]");
+                diagnosticsOutput.AppendLine($"\tStart - {DateTime.UtcNow}");
+            }
+
+            RestResponse<T, TError> apiResponse = new RestResponse<T, TError>()
+            {
+                Result = default(T)
+            };
+
+            try
+            {
+                using (var requestMessage = new HttpRequestMessage())
+                {
+                    requestMessage.Method = httpMethod;
+                    requestMessage.RequestUri = new Uri(Client.BaseAddress, requestUri);
+                    requestMessage.Content = content;
+
+                    using (var responseMessage = await Client.SendAsync(requestMessage, cancellationToken).ConfigureAwait(false))
+                    {
+                        if (Log != null)
+                        {
+                            diagnosticsOutput.AppendLine($"\tResponse Received - {DateTime.UtcNow} - Processing Time {processingStopWatch.ElapsedMilliseconds}ms ({processingStopWatch.ElapsedTicks})");
+                        }
+
+                        apiResponse.Message = responseMessage.ReasonPhrase;
+                        apiResponse.StatusCode = responseMessage.StatusCode;
+                        apiResponse.IsSuccess = responseMessage.IsSuccessStatusCode;
+
+                        using (var contentStream = new StreamReader(await responseMessage.Content.ReadAsStreamAsync().ConfigureAwait(false)))
+                        {
+                            if (!apiResponse.IsSuccess || Log != null)
+                            {
+                                apiResponse.Response = await contentStream.ReadToEndAsync().ConfigureAwait(false);
+                            }
+
+                            if (Log != null)
+                            {
+                                diagnosticsOutput.AppendLine($"\tResponse Read - {DateTime.UtcNow} - Processing Time {processingStopWatch.ElapsedMilliseconds}ms ({processingStopWatch.ElapsedTicks})");
+                            }
+
+                            if (Log != null)
+                            {
+                                foreach (KeyValuePair<string, IEnumerable<string>> requestHeader in responseMessage.RequestMessage.Headers)
+                                {
+                                    var headerValue = string.Equals(requestHeader.Key, "Authorization", StringComparison.OrdinalIgnoreCase) ? "***" : string.Join(",", requestHeader.Value);
+                                    diagnosticsOutput.AppendLine($"\tRequest Header - {requestHeader.Key} : {headerValue}");
+                                }
+
+                                foreach (KeyValuePair<string, IEnumerable<string>> responseHeader in responseMessage.Headers)
+                                {
+                                    diagnosticsOutput.AppendLine($"\tResponse Header - {responseHeader.Key} : {string.Join(",", responseHeader.Value)}");
+                                }
+
+                                if (responseMessage.Content != null)
+                                {
+                                    foreach (KeyValuePair<string, IEnumerable<string>> responseHeader in responseMessage.Content.Headers)
+                                    {
+                                        diagnosticsOutput.AppendLine($"\tResponse Header - {responseHeader.Key} : {string.Join(",", responseHeader.Value)}");
+                                    }
+                                }
+
+                                diagnosticsOutput.AppendLine($"\tResponse Received - {apiResponse.Response}");
+                                diagnosticsOutput.AppendLine($"\tStart Deserialization - {DateTime.UtcNow} - Processing Time {processingStopWatch.ElapsedMilliseconds}ms ({processingStopWatch.ElapsedTicks})");
+                            }
+
+                            if (apiResponse.IsSuccess && string.IsNullOrEmpty(apiResponse.Response))
+                            {
+                                using (var reader = (new JsonTextReader(contentStream)))
+                                {
+                                    apiResponse.Result = await Task.Run(() =>
+                                    {
+                                        JsonSerializer serializer = new JsonSerializer();
+                                        return serializer.Deserialize<T>(reader);
+                                    }).ConfigureAwait(false);
+                                }
+                            }
+                            else if (apiResponse.IsSuccess)
+                            {
+                                apiResponse.Result = JsonConvert.DeserializeObject<T>(apiResponse.Response);
+                            }
+                            else if (!apiResponse.IsSuccess)
+                            {
+                                apiResponse.Error = JsonConvert.DeserializeObject<TError>(apiResponse.Response);
+                            }
+
+                            if (Log != null)
+                            {
+                                diagnosticsOutput.AppendLine($"\tEnd Deserialization - {DateTime.UtcNow} - Processing Time {processingStopWatch.ElapsedMilliseconds}ms ({processingStopWatch.ElapsedTicks})");
+                            }
+                        }
+                    }
+
+                    if (apiResponse.StatusCode == HttpStatusCode.Unauthorized)
+                    {
+                        HandleUnauthorized?.Invoke();
+                        return apiResponse;
+                    }
+
+                    if ((int)apiResponse.StatusCode >= HandleErrorMinLevel)
+                    {
+                        HandleError?.Invoke(apiResponse.StatusCode, apiResponse.Error);
+                        return apiResponse;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                apiResponse.IsSuccess = false;
+                apiResponse.StatusCode = HttpStatusCode.InternalServerError;
+                apiResponse.Message = ex.Message;
+                apiResponse.Response = ex.StackTrace;
+                HandleError?.Invoke(apiResponse.StatusCode, apiResponse.Error);
+            }
+            finally
+            {
+                if (Log != null)
+                {
+                    processingStopWatch.Stop();
+                    diagnosticsOutput.AppendLine($"\tFinished - {DateTime.UtcNow} - Processing Time {processingStopWatch.ElapsedMilliseconds}ms ({processingStopWatch.ElapsedTicks})");
+                    diagnosticsOutput.AppendLine($"[ API Client - {requestUri} - End ]");
+                    diagnosticsOutput.AppendLine();
+
+                    Log.Invoke(diagnosticsOutput.ToString());
+                }
+            }
+
+            return apiResponse;
+        }
+
+        public void Dispose()
+        {
+            // Dispose of managed objects.
+            Client?.Dispose();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,110 @@
+using ValteTra.Models;
+using ValteTra.Models.AccuWeather;
+using ValteTra.Models.Migration;
+using System;
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace ValteTra.ApiClient
+{
+    public class ValteTraWebApiRestClient : JsonRestClientBase<RestError>
+    {
+        #region Construction
+
+        public ValteTraWebApiRestClient(string baseAddress, HttpMessageHandler httpMessageHandler)
+            : base(baseAddress, null, null, httpMessageHandler)
+        {
+        }
+
+        #endregion
+
+        #region Initialization
+
+        public Task<RestResponse<ModalContent, RestError>> GetHomeModalContent(CancellationToken token = default(CancellationToken))
+        {
+            return SendAsync<ModalContent>(token, HttpMethod.Get, $"duapp/appsettings/gethomemodalcontent");
+        }
+
+        public Task<RestResponse<HomeNavItem, RestError>> GetHomeNavItemContent(CancellationToken token = default(CancellationToken))
+        {
+            return SendAsync<HomeNavItem>(token, HttpMethod.Get, $"duapp/appsettings/gethomenavitem");
+        }
+
+        #endregion
+
+        #region App Settings
+
+        public Task<RestResponse<MigrationSettings, RestError>> GetMigrationMapSettings(CancellationToken token = default(CancellationToken))
+        {
+            return SendAsync<MigrationSettings>(token, HttpMethod.Get, $"duapp/appsettings/getmigrationmapsettings");
+        }
+
+        public Task<RestResponse<AccuWeatherApiInformation, RestError>> GetAccuWeatherApiInformation(string apiKey, CancellationToken token = default(CancellationToken))
+        {
+            return SendAsync<AccuWeatherApiInformation>(token, HttpMethod.Get, $"duapp/appsettings/getaccuweatherinformation?apikey={apiKey}");
+        }
+
+        #endregion
+
+        #region Users
+
+        public Task<RestResponse<User, RestError>> GetUserByWebId(string apiKey, string webId, CancellationToken token = default(CancellationToken))
+        {
+            return SendAsync<User>(token, HttpMethod.Get, $"users/1.0/User/webid/{webId}?apikey={apiKey}");
+        }
+
+        public Task<RestResponse<User, RestError>> GetUserByB2CObjectId(string apiKey, string b2cObjectId, CancellationToken token = default(CancellationToken))
+        {
+            return SendAsync<User>(token, HttpMethod.Get, $"users/1.0/user/b2cobjectid/{b2cObjectId}?apikey={apiKey}");
+        }
+
+        public Task<HttpResponseMessage> AddNewUserToTbUsers(string apiKey, UserAuthMyDuIn userIn)
+        {
+            // build out the webapi url to call
+            var uri = "users/addnewusertotbusers";
+
+            uri += "/" + userIn.firstName;
+            uri += "/" + userIn.lastName;
+            uri += "/" + userIn.stateId;
+            uri += "/" + userIn.email;
+            uri += "/" + userIn.b2cObjectId;
+            uri += "/00000000-0000-0000-0000-000000000000/app";
+
+            uri = $"https://webapi.wetlands.example/" + uri;
+
+            try
+            {
+                var webapiRequestTask = new HttpClient().GetAsync(uri);
+
+                return webapiRequestTask;
+            }
+            catch (Exception)
+            {
+                return new HttpClient().GetAsync(uri);
+            }
+        }
+
+        public Task<HttpResponseMessage> CheckUserInUserAuthApi(string b2cApiUrl, string b2cAuthHeaderProperty, string b2cApiKey, string accessToken)
+        {
+            var client = new HttpClient();
+            var request = new HttpRequestMessage(HttpMethod.Get, $"{b2cApiUrl}/auth/me");
+            request.Headers.Clear();
+            request.Headers.Add("Authorization", $"Bearer {accessToken}");
+            request.Headers.Add(b2cAuthHeaderProperty, b2cApiKey);
+
+            try
+            {
+                var webapiRequestTask = client.SendAsync(request, HttpCompletionOption.ResponseContentRead);
+
+                return webapiRequestTask;
+            }
+            catch (Exception)
+            {
+                return client.SendAsync(request, HttpCompletionOption.ResponseContentRead);
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,175 @@
+using Android.Content;
+using Android.Gms.Maps.Model;
+using Com.Google.Maps.Android.Heatmaps;
+using Com.Google.Maps.Android.Data;
+using Com.Google.Maps.Android.Data.Kml;
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Net.Http;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
+using Android.Gms.Maps;
+using ValteTra.Mobile.Droid.Renderers;
+using ValteTra.Mobile.UserInterface.Views;
+using EightBot.BigBang;
+using ReactiveUI;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xamarin.Forms.Maps;
+using Xamarin.Forms.Maps.Android;
+
+[assembly: ExportRenderer(typeof(HeatMapOverlayMap), typeof(HeatMapOverlayMapRenderer))]
+namespace ValteTra.Mobile.Droid.Renderers
+{
+    /// <summary>
+    /// Draws a heat map of the element's positions as a tile overlay on the native map, keeping it
+    /// in step with changes to the position collection.
+    /// </summary>
+    public class HeatMapOverlayMapRenderer : MapRenderer
+    {
+        private HeatmapTileProvider? _provider;
+        private TileOverlayOptions? _tileOverlayOptions;
+        private TileOverlay? _overlay;
+        /// <summary>
+        /// Holds the collection subscription so Dispose can end it.
+        /// </summary>
+        private readonly SerialDisposable _pinsChangedDisposable = new SerialDisposable();
+
+        public HeatMapOverlayMapRenderer(Context context) : base(context)
+        {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Map> e)
+        {
+            base.OnElementChanged(e);
+
+            if (e.NewElement is {} map)
+            {
+                if (Element is HeatMapOverlayMap hmom)
+                {
+                    // The position list is rebuilt off the UI thread, then applied to the overlay
+                    // on the main thread, because the native map objects must be touched there.
+                    Observable
+                        .FromEventPattern<System.Collections.Specialized.NotifyCollectionChangedEventHandler,
+                            System.Collections.Specialized.NotifyCollectionChangedEventArgs>(
+                            x => hmom.HeatmapPositions.CollectionChanged += x,
+                            x => hmom.HeatmapPositions.CollectionChanged -= x)
+                        .ObserveOn(RxApp.TaskpoolScheduler)
+                        .Where(_ => NativeMap is not null)
+                        .Select(e =>
+                            hmom?.HeatmapPositions?.Select(x => new LatLng(x.Latitude, x.Longitude)).ToList())
+                        .IsNotNull()
+                        .ObserveOn(RxApp.MainThreadScheduler)
+                        .Subscribe(x =>
+                        {
+                            bool hasData = x.Any();
+
+                            // Nothing is created until there is at least one position.
+                            if (_provider is null && hasData == false)
+                            {
+                                return;
+                            }
+
+                            if (_provider is null)
+                            {
+                                // The provider and overlay are built once and updated in place
+                                // afterwards; the radius falls back to the property's default
+                                // value.
+                                _provider = new HeatmapTileProvider
+                                    .Builder()
+                                    .Radius((Element as HeatMapOverlayMap)?.Radius ??
+                                            (int)HeatMapOverlayMap.RadiusProperty.DefaultValue)
+                                    .Data(x)
+                                    .Build();
+
+                                _tileOverlayOptions = new TileOverlayOptions();
+                                _tileOverlayOptions.InvokeFadeIn(true);
+                                _tileOverlayOptions.InvokeTileProvider(_provider);
+
+                                _overlay = NativeMap.AddTileOverlay(_tileOverlayOptions);
+                            }
+
+                            if (hasData)
+                            {
+                                // An empty list leaves the previous data in place and only hides
+                                // it by setting the opacity to 0.
+                                _provider.SetData(x);
+                            }
+
+                            // This follows the data alone and overrides the HeatMapEnabled opacity
+                            // on every collection change.
+                            _provider.SetOpacity(hasData ? 1d : 0d);
+
+                            // Tiles are cached, so they must be cleared for any data, radius or
+                            // opacity change to show.
+                            _overlay.ClearTileCache();
+                        }).DisposeWith(_pinsChangedDisposable);
+
+                }
+            }
+
+        }
+
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == HeatMapOverlayMap.RadiusProperty.PropertyName)
+            {
+                UpdateRadius();
+            }
+            else if (e.PropertyName == HeatMapOverlayMap.HeatMapEnabledProperty.PropertyName)
+            {
+                UpdateEnabled();
+            }
+
+            base.OnElementPropertyChanged(sender, e);
+        }
+
+        private void UpdateRadius()
+        {
+            if (Element is not HeatMapOverlayMap element)
+            {
+                return;
+            }
+
+            // Both updates do nothing until the first positions have created the provider.
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                _provider?.SetRadius(element?.Radius ?? (int)HeatMapOverlayMap.RadiusProperty.DefaultValue);
+
+                _overlay?.ClearTileCache();
+            });
+        }
+
+        private void UpdateEnabled()
+        {
+            if (Element is not HeatMapOverlayMap element)
+            {
+                return;
+            }
+
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                _provider?.SetOpacity(element.HeatMapEnabled ? 1d : 0d);
+
+                _overlay?.ClearTileCache();
+            });
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // The subscription is ended first so no update can reach the overlay while it is
+                // being removed.
+                _pinsChangedDisposable?.Dispose();
+                _overlay?.Remove();
+                _tileOverlayOptions?.Dispose();
+                _provider?.Dispose();
+                _overlay?.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+    }
+}
