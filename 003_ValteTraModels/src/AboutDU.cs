@@ -8,7 +8,7 @@ namespace ValteTra.Models
     /// Each setter returns early when the value is unchanged, so change notifications fire only on
     /// a real change and bindings are not refreshed needlessly.
     /// </summary>
-    public class AboutDU : NotifyModelBase
+    public class AboutDU : ModelBase
     {
 
         [JsonProperty("label")]
