@@ -24,7 +24,7 @@ namespace ValteTra.Models.Journal
 
         private bool resultIsSuccessfulField;
 
-        private XmlText resultStringField;
+        private string resultStringField;
 
         [XmlElement(IsNullable = true)]
         public object ResultFaultInfo
@@ -82,7 +82,7 @@ namespace ValteTra.Models.Journal
         }
 
         [XmlElement(IsNullable = true)]
-        public XmlText ResultString
+        public string ResultString
         {
             get
             {
@@ -90,8 +90,7 @@ namespace ValteTra.Models.Journal
             }
             set
             {
-                // XmlText compares by reference, so any new node counts as a change.
-                if ((Equals(this.resultStringField, value)))
+                if ((string.Equals(this.resultStringField, value, System.StringComparison.Ordinal)))
                 {
                     return;
                 }
