@@ -11,7 +11,12 @@ namespace ValteTra.ApiClient
     {
         private readonly string _sessionToken;
 
-        public FourSquareApiClient(string apiKey, HttpMessageHandler httpMessageHandler) : base($"https://api.foursquare.com", null, null, httpMessageHandler)
+        /// <summary>
+        /// The places service; runs and tests here point it at the local stand-in.
+        /// </summary>
+        public static string BaseAddress { get; set; } = $"https://api.foursquare.com";
+
+        public FourSquareApiClient(string apiKey, HttpMessageHandler httpMessageHandler) : base(BaseAddress, null, null, httpMessageHandler)
         {
             Client.DefaultRequestHeaders.TryAddWithoutValidation("Authorization", apiKey);
 

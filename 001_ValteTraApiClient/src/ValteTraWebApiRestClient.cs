@@ -10,6 +10,15 @@ namespace ValteTra.ApiClient
 {
     public class ValteTraWebApiRestClient : JsonRestClientBase<RestError>
     {
+        #region Properties
+
+        /// <summary>
+        /// The users web API that AddNewUserToTbUsers calls; runs and tests here point it at the local stand-in.
+        /// </summary>
+        public static string UsersWebApiAddress { get; set; } = $"https://webapi.wetlands.example/";
+
+        #endregion
+
         #region Construction
 
         public ValteTraWebApiRestClient(string baseAddress, HttpMessageHandler httpMessageHandler)
@@ -71,7 +80,7 @@ namespace ValteTra.ApiClient
             uri += "/" + userIn.b2cObjectId;
             uri += "/00000000-0000-0000-0000-000000000000/app";
 
-            uri = $"https://webapi.wetlands.example/" + uri;
+            uri = UsersWebApiAddress + uri;
 
             try
             {
