@@ -7,13 +7,19 @@ namespace ValteTra.Mobile.Droid
     internal class IPAddressManager : IIPAddressManager
     {
         private readonly System.Net.Http.HttpClient _client;
+
+        /// <summary>
+        /// The public-IP lookup; runs and tests here point it at the local stand-in.
+        /// </summary>
+        public static string IpifyAddress { get; set; } = "https://api.ipify.org/";
+
         public IPAddressManager(System.Net.Http.HttpMessageHandler httpMessageHandler)
         {
 
             // The empty relative path in GetIPAddressAsync requests this base address itself.
             _client = new System.Net.Http.HttpClient(httpMessageHandler)
             {
-                BaseAddress = new Uri("https://api.ipify.org/")
+                BaseAddress = new Uri(IpifyAddress)
             };
         }
 
