@@ -107,9 +107,17 @@ namespace Android.App
             view.AttachToWindow();
         }
 
-        protected virtual void OnCreate(OS.Bundle savedInstanceState)
+        protected internal virtual void OnCreate(OS.Bundle savedInstanceState)
         {
         }
+    }
+
+    /// <summary>
+    /// What the system uses to drive an activity through its life.
+    /// </summary>
+    public class Instrumentation : Java.Lang.Object
+    {
+        public void CallActivityOnCreate(Activity activity, OS.Bundle icicle) => activity.OnCreate(icicle);
     }
 
     [AttributeUsage(AttributeTargets.Class)]

@@ -5,6 +5,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
@@ -99,6 +100,38 @@ namespace Xamarin.Forms.Platform.Android
                     if (!callback()) timer.Dispose();
                 }, null, interval, interval);
             }
+        }
+    }
+
+    /// <summary>
+    /// The activity that hosts a Forms application.
+    /// </summary>
+    public class FormsAppCompatActivity : global::Android.App.Activity
+    {
+        /// <summary>
+        /// Shows the application's main page: each view with an exported renderer gets that renderer,
+        /// with this activity as its context; then the application starts.
+        /// </summary>
+        protected void LoadApplication(Application application)
+        {
+            var page = new global::Android.Views.ViewGroup(this);
+            foreach (var view in Rendered(application.MainPage))
+            {
+                page.AddView(Platform.CreateRendererWithContext(view, this).View);
+            }
+
+            SetContentView(page);
+            application.SendStart();
+        }
+
+        private static System.Collections.Generic.IEnumerable<VisualElement> Rendered(Element element)
+        {
+            if (element is VisualElement visual && Registrar.Registered.GetHandlerType(element.GetType()) != null)
+            {
+                return new[] { visual };
+            }
+
+            return ((IElementController)element).LogicalChildren.SelectMany(Rendered);
         }
     }
 
