@@ -1,29 +1,7 @@
-// Plain stand-in for the Android platform classes that the app calls (Mono.Android): each member
-// holds what is set and does the obvious thing; nothing is drawn.
+// Plain stand-in for the Android platform classes that the app and the bindings call (Mono.Android):
+// each member holds what is set and does the obvious thing; nothing is drawn.
 using System;
 using System.Collections.Generic;
-
-namespace Java.Lang
-{
-    /// <summary>
-    /// The base of every Java peer.
-    /// </summary>
-    public class Object : IDisposable
-    {
-        public bool IsDisposed { get; private set; }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
-        }
-
-        protected virtual void Dispose(bool disposing)
-        {
-            IsDisposed = true;
-        }
-    }
-}
 
 namespace Android.Runtime
 {
@@ -49,6 +27,14 @@ namespace Android.Content
 {
     public class Context : Java.Lang.Object
     {
+        public Context()
+        {
+        }
+
+        protected Context(IntPtr javaReference, Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public ContentResolver ContentResolver { get; } = new ContentResolver();
     }
 
@@ -68,6 +54,13 @@ namespace Android.Content
         public const string ActionView = "android.intent.action.VIEW";
         public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
         public const string CategoryDefault = "android.intent.category.DEFAULT";
+    }
+}
+
+namespace Android.Content
+{
+    public interface ISharedPreferences : Runtime.IJavaObject
+    {
     }
 }
 
@@ -96,6 +89,14 @@ namespace Android.App
 {
     public class Activity : Content.Context
     {
+        public Activity()
+        {
+        }
+
+        protected Activity(IntPtr javaReference, Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public Views.View ContentView { get; private set; }
 
         /// <summary>
@@ -192,6 +193,23 @@ namespace Android.Graphics
 
     public class Canvas : Java.Lang.Object
     {
+    }
+}
+
+namespace Android.Graphics.Drawables
+{
+    public class Drawable : Java.Lang.Object
+    {
+    }
+}
+
+namespace AndroidX.Core.App
+{
+    public static class ActivityCompat
+    {
+        public interface IOnRequestPermissionsResultCallback : Android.Runtime.IJavaObject
+        {
+        }
     }
 }
 
