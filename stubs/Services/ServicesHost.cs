@@ -62,9 +62,7 @@ namespace ValteTra.Stubs.Services
         /// A query value as the XML carries it: booleans in lower case, numbers and text as sent.
         /// </summary>
         public static string Value(this IQueryCollection query, string name) =>
-            bool.TryParse(query[name], out var flag) ? XmlConvertBool(flag) : query[name].ToString();
-
-        private static string XmlConvertBool(bool flag) => flag ? "true" : "false";
+            bool.TryParse(query[name], out var flag) ? (flag ? "true" : "false") : query[name].ToString();
 
         public static double Double(this string text) => double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var value) ? value : 0;
     }

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
@@ -31,12 +30,6 @@ namespace ValteTra.Tests
             return activity;
         }
 
-        private static async Task Eventually(Func<bool> condition)
-        {
-            for (var i = 0; i < 100 && !condition(); i++) await Task.Delay(50);
-            Assert.True(condition());
-        }
-
         [Fact]
         public async Task MainActivityShowsTheFeatureTheReportsTheAdAndTheTitle()
         {
@@ -46,9 +39,9 @@ namespace ValteTra.Tests
             var map = screen.OfType<HeatMapOverlayMapRenderer>().Single().Control.Map;
             var ad = screen.OfType<AdViewRenderer>().Single().Control;
 
-            await Eventually(() => map.TileOverlays.Count == 1 && web.Element.HeightRequest > 0);
+            await DroidTests.Eventually(() => map.TileOverlays.Count == 1 && web.Element.HeightRequest > 0);
             var reports = (await this.services.Rest().GetLatestMigrationReportHeaders(ServicesFixture.ApiKey)).Result.MigrationReportHeader;
-            await Eventually(() => ((HeatmapTileProvider)map.TileOverlays[0].Options.TileProvider).Data.Count == reports.Count);
+            await DroidTests.Eventually(() => ((HeatmapTileProvider)map.TileOverlays[0].Options.TileProvider).Data.Count == reports.Count);
 
             Assert.Equal(reports.Select(r => (r.Lat, r.Lon)), ((HeatmapTileProvider)map.TileOverlays[0].Options.TileProvider).Data.Select(p => (p.Latitude, p.Longitude)));
             Assert.Equal(2 * Android.Webkit.WebView.LineHeight, web.Element.HeightRequest);

@@ -43,7 +43,10 @@ namespace ValteTra.Tests
             return (TRenderer)renderer;
         }
 
-        private static async Task Eventually(Func<bool> condition)
+        /// <summary>
+        /// Waits up to five seconds for what the renderers do off the caller's thread.
+        /// </summary>
+        internal static async Task Eventually(Func<bool> condition)
         {
             for (var i = 0; i < 100 && !condition(); i++) await Task.Delay(50);
             Assert.True(condition());
