@@ -1,6 +1,9 @@
+using System;
+using System.Globalization;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Web;
 using ValteTra.Models;
 using ValteTra.Models.AccuWeather;
 
@@ -16,7 +19,7 @@ namespace ValteTra.ApiClient
             double longitude, CancellationToken token = default)
         {
             return SendAsync<AccuWeatherLocation>(token, HttpMethod.Get,
-                $"locations/v1/cities/geoposition/search?apikey={apiKey}&q={latitude},{longitude}");
+                $"locations/v1/cities/geoposition/search?apikey={apiKey}&q={latitude.ToString(CultureInfo.InvariantCulture)},{longitude.ToString(CultureInfo.InvariantCulture)}");
         }
 
         public Task<RestResponse<AccuWeatherLocation, RestError>> GetAccuWeatherLocationByIp(string apiKey,
@@ -30,7 +33,7 @@ namespace ValteTra.ApiClient
             string apiKey, string city, string state, string country, CancellationToken token = default)
         {
             return SendAsync<AccuWeatherLocation[]>(token, HttpMethod.Get,
-                "locations/v1/cities/" + country + "/" + state + "/search?apikey=" + apiKey + "&q=" + city);
+                "locations/v1/cities/" + Uri.EscapeDataString(country) + "/" + Uri.EscapeDataString(state) + "/search?apikey=" + apiKey + "&q=" + HttpUtility.UrlEncode(city));
         }
 
         public Task<RestResponse<AccuWeatherCurrentConditions[], RestError>> GetAccuWeatherCurrentConditions(

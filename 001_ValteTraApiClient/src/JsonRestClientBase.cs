@@ -168,7 +168,14 @@ namespace ValteTra.ApiClient
                             }
                             else if (!apiResponse.IsSuccess)
                             {
-                                apiResponse.Error = JsonConvert.DeserializeObject<TError>(apiResponse.Response);
+                                try
+                                {
+                                    apiResponse.Error = JsonConvert.DeserializeObject<TError>(apiResponse.Response);
+                                }
+                                catch (JsonException)
+                                {
+                                    // An error body that is not JSON, such as an HTML page, leaves Error empty; Response holds it.
+                                }
                             }
 
                             if (Log != null)
@@ -191,7 +198,7 @@ namespace ValteTra.ApiClient
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!cancellationToken.IsCancellationRequested)
             {
                 apiResponse.IsSuccess = false;
                 apiResponse.StatusCode = HttpStatusCode.InternalServerError;

@@ -160,7 +160,14 @@ namespace ValteTra.ApiClient
                             else if (!apiResponse.IsSuccess)
                             {
                                 var errorSerializer = new XmlSerializer(typeof(TError));
-                                apiResponse.Error = await Task.Run(() => { return (TError)errorSerializer.Deserialize(contentStream); }).ConfigureAwait(false);
+                                try
+                                {
+                                    apiResponse.Error = await Task.Run(() => { return (TError)errorSerializer.Deserialize(contentStream); }).ConfigureAwait(false);
+                                }
+                                catch (InvalidOperationException)
+                                {
+                                    // An error body that is not this XML, such as an HTML page or none, leaves Error empty.
+                                }
                             }
 
                             if (Log != null)
@@ -183,7 +190,7 @@ namespace ValteTra.ApiClient
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!cancellationToken.IsCancellationRequested)
             {
                 apiResponse.IsSuccess = false;
                 apiResponse.StatusCode = HttpStatusCode.InternalServerError;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
@@ -78,7 +79,7 @@ namespace ValteTra.ApiClient
 
         public Task<RestResponse<ArrayOfMigrationReportGumboHeader, RestError>> GetLatestMigrationReportHeadersByFiltersWithCount(string apiKey, MigrationFilter filter, CancellationToken token = default)
         {
-            return SendAsync<ArrayOfMigrationReportGumboHeader>(token, HttpMethod.Get, $"dumigrationcentralservice/GetLatestMigrationReportHeadersByFiltersWithCount?apikey={apiKey}&showAlerts={filter.ShowAlerts}&showPublic={filter.ShowPublic}&showField={filter.ShowField}&showBiologists={filter.ShowBiologists}&flywayIDs={filter.FlywayIDs}&radius={filter.Radius}&city={filter.City}&stateProvID={filter.StateProvID}&submitDate={filter.SubmitDate}&sortDirection={filter.SortDirection}&numberReports={filter.NumberReports}");
+            return SendAsync<ArrayOfMigrationReportGumboHeader>(token, HttpMethod.Get, $"dumigrationcentralservice/GetLatestMigrationReportHeadersByFiltersWithCount?apikey={apiKey}&showAlerts={filter.ShowAlerts}&showPublic={filter.ShowPublic}&showField={filter.ShowField}&showBiologists={filter.ShowBiologists}&flywayIDs={filter.FlywayIDs}&radius={filter.Radius}&city={HttpUtility.UrlEncode(filter.City)}&stateProvID={filter.StateProvID}&submitDate={filter.SubmitDate}&sortDirection={filter.SortDirection}&numberReports={filter.NumberReports}");
         }
 
         public Task<RestResponse<MigrationReport, RestError>> GetMigrationReport(string apiKey, string reportId,
@@ -93,21 +94,21 @@ namespace ValteTra.ApiClient
             CancellationToken token = default)
         {
             return SendAsync<ArrayOfMigrationReportVerificationObject>(token, HttpMethod.Get,
-                $"dumigrationcentralservice/GetReportLocationVerification?apikey={apiKey}&city={location.City}&stateProvID={location.StateProvId}&countryID={location.CountryId}");
+                $"dumigrationcentralservice/GetReportLocationVerification?apikey={apiKey}&city={HttpUtility.UrlEncode(location.City)}&stateProvID={location.StateProvId}&countryID={location.CountryId}");
         }
 
         public Task<RestResponse<Models.Migration.Result, RestError>> PostMigrationReport(string apiKey, AddReportModel report,
             CancellationToken token = default)
         {
             return SendAsync<Models.Migration.Result>(token, HttpMethod.Get,
-                $"dumigrationcentralservice/SubmitPublicMigrationReportWithFlyway?apikey={apiKey}&countryID={report.CountryId}&city={report.City}&stateProvID={report.StateId}&activityLevelID={report.ActivityLevelId}&timeID={report.TimeId}&temperatureID={report.TempId}&weatherID={report.WeatherId}&windDirectionID={report.DirectionId}&windSpeedID={report.SpeedId}&newsletter=&comments={HttpUtility.UrlEncode(report.Comments)}&zipCode={report.PostalCode}&lat={report.Lat}&lon={report.Lon}&firstName={report.FirstName}&lastName={report.LastName}&email={report.Email}&isMobileApp=1&mobileTypeID={report.AppId}&allowContact=&flywayID={report.FlywayId}");
+                $"dumigrationcentralservice/SubmitPublicMigrationReportWithFlyway?apikey={apiKey}&countryID={report.CountryId}&city={HttpUtility.UrlEncode(report.City)}&stateProvID={report.StateId}&activityLevelID={report.ActivityLevelId}&timeID={report.TimeId}&temperatureID={report.TempId}&weatherID={report.WeatherId}&windDirectionID={report.DirectionId}&windSpeedID={report.SpeedId}&newsletter=&comments={HttpUtility.UrlEncode(report.Comments)}&zipCode={report.PostalCode}&lat={report.Lat.ToString(CultureInfo.InvariantCulture)}&lon={report.Lon.ToString(CultureInfo.InvariantCulture)}&firstName={HttpUtility.UrlEncode(report.FirstName)}&lastName={HttpUtility.UrlEncode(report.LastName)}&email={HttpUtility.UrlEncode(report.Email)}&isMobileApp=1&mobileTypeID={report.AppId}&allowContact=&flywayID={report.FlywayId}");
         }
 
         public Task<RestResponse<ArrayOfMigrationReportGumboHeader, RestError>> SearchMigrationReports(string apiKey,
             SearchQuery query, CancellationToken token = default)
         {
             return SendAsync<ArrayOfMigrationReportGumboHeader>(token, HttpMethod.Get,
-                $"dumigrationcentralservice/GetLatestMigrationReportHeadersByFiltersWithCount?apikey={apiKey}&showAlerts={query.MigrationAlerts}&showPublic={query.Public}&showField={query.FieldEditors}&showBiologists={query.DUBiologists}&flywayIDs={query.FlywayIds}&radius={query.Miles}&city={query.City}&stateProvID={query.StateId}&submitDate={query.SubmitDate:MMddyyyy}&sortDirection=desc&numberReports=30");
+                $"dumigrationcentralservice/GetLatestMigrationReportHeadersByFiltersWithCount?apikey={apiKey}&showAlerts={query.MigrationAlerts}&showPublic={query.Public}&showField={query.FieldEditors}&showBiologists={query.DUBiologists}&flywayIDs={query.FlywayIds}&radius={query.Miles}&city={HttpUtility.UrlEncode(query.City)}&stateProvID={query.StateId}&submitDate={query.SubmitDate:MMddyyyy}&sortDirection=desc&numberReports=30");
         }
 
         public Task<RestResponse<Models.Migration.Result, RestError>> ValidateReport(string apiKey, string reportId, int isValid,
@@ -121,7 +122,7 @@ namespace ValteTra.ApiClient
             double longitude, CancellationToken token = default)
         {
             return SendAsync<Models.Migration.Result>(token, HttpMethod.Get,
-                $"dumigrationcentralservice/SubmitMigrationReportSubscription?apikey={apiKey}&email={email}&latitude={latitude}&longitude={longitude}");
+                $"dumigrationcentralservice/SubmitMigrationReportSubscription?apikey={apiKey}&email={HttpUtility.UrlEncode(email)}&latitude={latitude.ToString(CultureInfo.InvariantCulture)}&longitude={longitude.ToString(CultureInfo.InvariantCulture)}");
         }
 
         public Task<RestResponse<Models.Migration.Result, RestError>> ReportMisconduct(string apiKey, string reportId,
@@ -183,7 +184,7 @@ namespace ValteTra.ApiClient
             CancellationToken token = default)
         {
             return SendAsync<Models.Journal.Result>(token, HttpMethod.Get,
-                $"duwaterfowlerslogservice/AddLog2?apikey={apiKey}&logUserID={logModel.LogUserId}&logDate={logModel.LogDate}&logCity={logModel.LogCity}&logStateID={logModel.LogStateID}&logLocation={logModel.LogLocation}&logLatitude={logModel.LogLatitude}&logLongitude={logModel.LogLongitude}&logTimeOfSightingID={logModel.LogTimeOfSightingID}&logWeatherID={logModel.LogWeatherID}&logTemperatureID={logModel.LogTemperatureID}&logWindSpeedID={logModel.LogWindSpeedID}&logWindDirectionID={logModel.LogWindDirectionID}&logNotes={HttpUtility.UrlEncode(logModel.LogNotes)}&logTotalHarvestedByGroup={logModel.LogTotalHarvestedByGroup}&logAllowPublicDisplay={logModel.LogAllowPublicDisplay}");
+                $"duwaterfowlerslogservice/AddLog2?apikey={apiKey}&logUserID={logModel.LogUserId}&logDate={logModel.LogDate}&logCity={HttpUtility.UrlEncode(logModel.LogCity)}&logStateID={logModel.LogStateID}&logLocation={HttpUtility.UrlEncode(logModel.LogLocation)}&logLatitude={logModel.LogLatitude}&logLongitude={logModel.LogLongitude}&logTimeOfSightingID={logModel.LogTimeOfSightingID}&logWeatherID={logModel.LogWeatherID}&logTemperatureID={logModel.LogTemperatureID}&logWindSpeedID={logModel.LogWindSpeedID}&logWindDirectionID={logModel.LogWindDirectionID}&logNotes={HttpUtility.UrlEncode(logModel.LogNotes)}&logTotalHarvestedByGroup={logModel.LogTotalHarvestedByGroup}&logAllowPublicDisplay={logModel.LogAllowPublicDisplay}");
         }
 
         public Task<RestResponse<Models.Journal.Result, RestError>> AddLogSpecies(string apiKey, LogSpecies species,
@@ -232,7 +233,7 @@ namespace ValteTra.ApiClient
             CancellationToken token = default)
         {
             return SendAsync<Models.Journal.Result>(token, HttpMethod.Get,
-                $"duwaterfowlerslogservice/UpdateLog2?apikey={apiKey}&logUserID={logUserId}&logID={logModel.LogID}&logDate={logModel.LogDate}&logCity={logModel.LogCity}&logStateID={logModel.LogStateID}&logLocation={logModel.LogLocation}&logLatitude={logModel.LogLatitude}&logLongitude={logModel.LogLongitude}&logTimeOfSightingID={logModel.LogTimeOfSightingID}&logWeatherID={logModel.LogWeatherID}&logTemperatureID={logModel.LogTemperatureID}&logWindSpeedID={logModel.LogWindSpeedID}&logWindDirectionID={logModel.LogWindDirectionID}&logNotes={HttpUtility.UrlEncode(logModel.LogNotes)}&logTotalHarvestedByGroup={logModel.LogTotalHarvestedByGroup}&logAllowPublicDisplay={logModel.LogAllowPublicDisplay}");
+                $"duwaterfowlerslogservice/UpdateLog2?apikey={apiKey}&logUserID={logUserId}&logID={logModel.LogID}&logDate={logModel.LogDate}&logCity={HttpUtility.UrlEncode(logModel.LogCity)}&logStateID={logModel.LogStateID}&logLocation={HttpUtility.UrlEncode(logModel.LogLocation)}&logLatitude={logModel.LogLatitude}&logLongitude={logModel.LogLongitude}&logTimeOfSightingID={logModel.LogTimeOfSightingID}&logWeatherID={logModel.LogWeatherID}&logTemperatureID={logModel.LogTemperatureID}&logWindSpeedID={logModel.LogWindSpeedID}&logWindDirectionID={logModel.LogWindDirectionID}&logNotes={HttpUtility.UrlEncode(logModel.LogNotes)}&logTotalHarvestedByGroup={logModel.LogTotalHarvestedByGroup}&logAllowPublicDisplay={logModel.LogAllowPublicDisplay}");
         }
 
         public Task<RestResponse<Models.Journal.Result, RestError>> DeleteLog(string apiKey, int logID,

@@ -73,10 +73,10 @@ namespace ValteTra.ApiClient
             // build out the webapi url to call
             var uri = "users/addnewusertotbusers";
 
-            uri += "/" + userIn.firstName;
-            uri += "/" + userIn.lastName;
+            uri += "/" + Uri.EscapeDataString(userIn.firstName);
+            uri += "/" + Uri.EscapeDataString(userIn.lastName);
             uri += "/" + userIn.stateId;
-            uri += "/" + userIn.email;
+            uri += "/" + Uri.EscapeDataString(userIn.email);
             uri += "/" + userIn.b2cObjectId;
             uri += "/00000000-0000-0000-0000-000000000000/app";
 

@@ -53,8 +53,9 @@ namespace ValteTra.Stubs.Services
                     return Xml.Reply(Xml.Result(Ns, validated != null, validated?.Id, validated?.Validations.ToString()));
                 case "submitmigrationreportsubscription":
                     var subscribed = q["email"].ToString().Contains('@');
-                    if (subscribed) store.Subscriptions.Add($"{q["email"]} {q["latitude"]},{q["longitude"]}");
-                    return Xml.Reply(Xml.Result(Ns, subscribed, store.Subscriptions.Count));
+                    var subscription = FormattableString.Invariant($"{q["email"]} {q["latitude"].ToString().Double()},{q["longitude"].ToString().Double()}");
+                    if (subscribed) store.Subscriptions.Add(subscription);
+                    return Xml.Reply(Xml.Result(Ns, subscribed, store.Subscriptions.Count, subscription));
                 case "submitmigrationreportmisconduct":
                     var reported = store.Reports.FirstOrDefault(r => r.Id == q.Int("reportID"));
                     if (reported != null) reported.MisconductReports++;

@@ -37,7 +37,8 @@ namespace ValteTra.Stubs.Services
                 {
                     if (store.Users.Any(u => u.B2CObjectId == b2cObjectId)) return Error(409, "A user has this B2C object id already.");
                     // An empty web id asks for a new one.
-                    var user = new User { FirstName = firstName, LastName = lastName, StateId = stateId, Email = email, B2CObjectId = b2cObjectId, WebId = webId.Trim('0', '-').Length == 0 ? Guid.NewGuid().ToString() : webId };
+                    // A slash in a name stays escaped in its route value.
+                    var user = new User { FirstName = Uri.UnescapeDataString(firstName), LastName = Uri.UnescapeDataString(lastName), StateId = stateId, Email = Uri.UnescapeDataString(email), B2CObjectId = b2cObjectId, WebId = webId.Trim('0', '-').Length == 0 ? Guid.NewGuid().ToString() : webId };
                     store.Users.Add(user);
                     return Results.Json(user);
                 }

@@ -1,4 +1,5 @@
 using System.Net;
+using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using ValteTra.ApiClient;
@@ -49,6 +50,20 @@ namespace ValteTra.Tests
 
             await json.GetAccuWeatherLocationByIp("stub-weather-key", "192.0.2.1");
             Assert.Equal("No location has this address.", seen.Message);
+        }
+
+        [Fact]
+        public async Task AnErrorBodyInAnotherFormatKeepsItsStatus()
+        {
+            using var xml = new ValteTraRestClient(this.services.Address + "gone/", null);
+            using var json = new ValteTraWebApiRestClient(this.services.Address, null);
+
+            var empty = await xml.GetFeaturedStories(ServicesFixture.ApiKey);
+            var page = await json.SendAsync<ValteTra.Models.ModalContent>(CancellationToken.None, HttpMethod.Get, "dumigrationcentralservice/nothing?apikey=" + ServicesFixture.ApiKey);
+
+            Assert.Equal((HttpStatusCode.NotFound, false), (empty.StatusCode, empty.HasError));
+            Assert.Equal((HttpStatusCode.NotFound, false), (page.StatusCode, page.HasError));
+            Assert.Contains("no method", page.Response);
         }
 
         [Fact]

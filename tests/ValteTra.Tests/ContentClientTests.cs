@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
@@ -56,8 +57,9 @@ namespace ValteTra.Tests
         public async Task SubmittedReportIsListedFilteredSearchedAndRead()
         {
             using var client = this.services.Rest();
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 
-            var submitted = (await client.PostMigrationReport(Key, new AddReportModel { CountryId = 1, City = "Stuttgart", StateId = 4, Lat = 34.49, Lon = -91.55, FlywayId = 2, ActivityLevelId = 5, Comments = "Big flight & wind", FirstName = "Ada" })).Result;
+            var submitted = (await client.PostMigrationReport(Key, new AddReportModel { CountryId = 1, City = "Stuttgart", StateId = 4, Lat = 34.49, Lon = -91.55, FlywayId = 2, ActivityLevelId = 5, Comments = "Big flight & wind", FirstName = "Ada", Email = "ada+ducks@example.org" })).Result;
             var id = submitted.ResultInsertedID;
             var latest = (await client.GetLatestMigrationReportHeaders(Key)).Result.MigrationReportHeader;
             var publicInArkansas = (await client.GetLatestMigrationReportHeadersByFiltersWithCount(Key, new MigrationFilter { ShowPublic = true, StateProvID = 4, SortDirection = "asc", NumberReports = 10 })).Result.MigrationReportGumboHeader;
@@ -71,17 +73,19 @@ namespace ValteTra.Tests
             Assert.Equal(ReportType.Public, report.ReportType);
             Assert.Equal("Big flight & wind", report.Comments);
             Assert.Equal(34.49, report.Lat);
+            Assert.Equal("ada+ducks@example.org", report.Email);
         }
 
         [Fact]
         public async Task ReportsAreVerifiedValidatedSubscribedAndReported()
         {
             using var client = this.services.Rest();
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 
             var place = (await client.GetReportLocationVerification(Key, new VerificationModel { City = "Winnipeg", StateProvId = 63, IsProvince = true })).Result.MigrationReportVerificationObject.Single();
             var notInCanada = (await client.GetReportLocationVerification(Key, new VerificationModel { City = "Winnipeg", StateProvId = 63 })).Result.MigrationReportVerificationObject;
             var validated = (await client.ValidateReport(Key, "202", 1)).Result;
-            var subscribed = (await client.Subscribe(Key, "ada@example.org", 34.5, -91.5)).Result;
+            var subscribed = (await client.Subscribe(Key, "ada+ducks@example.org", 34.5, -91.5)).Result;
             var badEmail = (await client.Subscribe(Key, "nobody", 34.5, -91.5)).Result;
             var misconduct = (await client.ReportMisconduct(Key, "203")).Result;
             var unknown = (await client.ReportMisconduct(Key, "9")).Result;
@@ -90,7 +94,7 @@ namespace ValteTra.Tests
             Assert.Empty(notInCanada);
             Assert.True(validated.ResultIsSuccessful);
             Assert.Equal("1", validated.ResultString);
-            Assert.True(subscribed.ResultIsSuccessful);
+            Assert.Equal((true, "ada+ducks@example.org 34.5,-91.5"), (subscribed.ResultIsSuccessful, subscribed.ResultString));
             Assert.False(badEmail.ResultIsSuccessful);
             Assert.True(misconduct.ResultIsSuccessful);
             Assert.False(unknown.ResultIsSuccessful);

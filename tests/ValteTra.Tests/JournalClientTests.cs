@@ -50,7 +50,7 @@ namespace ValteTra.Tests
             using var client = this.services.Rest();
             var userId = await NewUser(client);
 
-            var logId = (int)(await client.AddLogEntry(Key, new AddLogModel { LogUserId = userId.ToString(), LogDate = "2026-11-21", LogStateID = 4, LogLocation = "Cache River", LogTotalHarvestedByGroup = 5 })).Result.ResultInsertedID;
+            var logId = (int)(await client.AddLogEntry(Key, new AddLogModel { LogUserId = userId.ToString(), LogDate = "2026-11-21", LogStateID = 4, LogLocation = "Cache River #2", LogTotalHarvestedByGroup = 5 })).Result.ResultInsertedID;
             await client.AddLogSpecies(Key, Species(1, 2, 1), logId);
             await client.AddLogSpecies(Key, Species(3, 1, 0), logId);
             await client.AddLogPhoto(Key, new LogPhoto { LogPhotoLogID = logId, LogPhotoFileName = "dawn.jpg" });
@@ -63,7 +63,7 @@ namespace ValteTra.Tests
 
             Assert.Equal("2026-2027", season.SeasonDesc);
             Assert.Equal(1, season.SeasonLogCount);
-            Assert.Equal("4 birds (3D / 1H) – 1 photo | Cache River", log.LoggedSpeciesDisplay);
+            Assert.Equal("4 birds (3D / 1H) – 1 photo | Cache River #2", log.LoggedSpeciesDisplay);
             Assert.Equal(5, log.LogTotalHarvestedByGroup);
             Assert.Equal(4, header.LogBirdCount);
             Assert.Equal(1, header.LogPhotoCount);
@@ -86,6 +86,7 @@ namespace ValteTra.Tests
 
             var log = (await client.GetLogByLogID(Key, logId)).Result;
             log.LogNotes = "Windy & cold";
+            log.LogLocation = "Bayou #3";
             Assert.True((await client.UpdateLog(Key, log, userId.ToString())).Result.ResultIsSuccessful);
             var species = log.LogLogSpecies.Single();
             species.LogSpeciesMaleNoBand = 4;
@@ -96,7 +97,7 @@ namespace ValteTra.Tests
 
             Assert.True((await client.DeletePhotoById(Key, new LogPhoto { LogPhotoID = (int)photoId })).Result.ResultIsSuccessful);
             Assert.True((await client.DeleteSpecies(Key, new LogSpecies { LogSpeciesID = (int)speciesId })).Result.ResultIsSuccessful);
-            Assert.Equal("0 birds – 0 photos | Bayou", (await client.GetLogByLogID(Key, logId)).Result.LoggedSpeciesDisplay);
+            Assert.Equal("0 birds – 0 photos | Bayou #3", (await client.GetLogByLogID(Key, logId)).Result.LoggedSpeciesDisplay);
             Assert.True((await client.DeleteLog(Key, logId)).Result.ResultIsSuccessful);
             Assert.False((await client.DeleteLog(Key, logId)).Result.ResultIsSuccessful);
             Assert.Empty((await client.GetLogsBySeasonID(Key, updated.LogSeasonID)).Result.Log ?? new());

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -46,7 +47,7 @@ namespace ValteTra.Tests
             using var rest = this.services.Rest();
             var objectId = Guid.NewGuid().ToString("N");
 
-            var added = await client.AddNewUserToTbUsers(Key, new UserAuthMyDuIn { firstName = "Bo", lastName = "Lane", stateId = "42", email = "bo@example.org", b2cObjectId = objectId });
+            var added = await client.AddNewUserToTbUsers(Key, new UserAuthMyDuIn { firstName = "Bo", lastName = "Lane/Hale", stateId = "42", email = "bo@example.org", b2cObjectId = objectId });
             var webId = JsonConvert.DeserializeObject<User>(await added.Content.ReadAsStringAsync()).WebId;
             var byWebId = (await client.GetUserByWebId(Key, webId)).Result;
             var byObjectId = (await client.GetUserByB2CObjectId(Key, objectId)).Result;
@@ -56,7 +57,7 @@ namespace ValteTra.Tests
             var deleted = (await rest.DeleteAccount(Key, webId, "stub-membership-key")).Result;
 
             Assert.Equal(HttpStatusCode.OK, added.StatusCode);
-            Assert.Equal("bo@example.org", byWebId.Email);
+            Assert.Equal(("bo@example.org", "Lane/Hale"), (byWebId.Email, byWebId.LastName));
             Assert.Equal(webId, byObjectId.WebId);
             Assert.Equal(HttpStatusCode.OK, me.StatusCode);
             Assert.Equal(HttpStatusCode.Unauthorized, wrongHeader.StatusCode);
@@ -69,6 +70,7 @@ namespace ValteTra.Tests
         public async Task WeatherLocationsConditionsAndForecast()
         {
             using var client = new AccuWeatherRestClient(this.services.Address, null);
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 
             var nearest = (await client.GetAccuWeatherLocation(WeatherKey, 35.0, -90.2)).Result;
             var byIp = (await client.GetAccuWeatherLocationByIp(WeatherKey, "203.0.113.7")).Result;
