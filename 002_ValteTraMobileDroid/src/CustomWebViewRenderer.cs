@@ -18,7 +18,7 @@ namespace ValteTra.Mobile.Droid
     /// </summary>
     public class CustomWebViewRenderer : WebViewRenderer
     {
-        private static CustomWebView _xwebView;
+        private CustomWebView _xwebView;
         private Android.Webkit.WebView _webView;
 
         public CustomWebViewRenderer(Context context) : base(context)
@@ -29,8 +29,7 @@ namespace ValteTra.Mobile.Droid
         { 
             base.OnElementChanged(e);
             
-            // Static, so the shared client always updates the element attached most recently,
-            // whichever renderer raised the page event.
+            // Each renderer's client updates the element that this renderer shows.
             _xwebView = e.NewElement as CustomWebView;
 
             _webView = Control;
@@ -40,7 +39,7 @@ namespace ValteTra.Mobile.Droid
             // one.
             if (e.OldElement == null)
             {
-                _webView.SetWebViewClient(new CustomWebViewClient());
+                _webView.SetWebViewClient(new CustomWebViewClient(this));
             }
 
             Control.SetBackgroundColor(Android.Graphics.Color.Transparent);
@@ -48,9 +47,16 @@ namespace ValteTra.Mobile.Droid
 
         private class CustomWebViewClient : WebViewClient
         {
+            private readonly CustomWebViewRenderer _renderer;
+
+            public CustomWebViewClient(CustomWebViewRenderer renderer)
+            {
+                _renderer = renderer;
+            }
+
             public async override void OnPageFinished(Android.Webkit.WebView view, string url)
             {
-                if (_xwebView is { } wv)
+                if (_renderer._xwebView is { } wv)
                 {
                     // Polls at most 10 times, 100 ms apart, about one second in total. If the
                     // height is still 0 after that, 0 is written as the height request.
@@ -61,12 +67,11 @@ namespace ValteTra.Mobile.Droid
                         await Task.Delay(100);
                     }
 
-                    // This runs after the awaits, so the element resized may not be the one that
-                    // was current when the page finished.
+                    // The element resized is the one this renderer showed when the page finished.
                     wv.HeightRequest = view.ContentHeight;
                 }
 
-                if (_xwebView is { } current)
+                if (_renderer._xwebView is { } current)
                 {
                     current.BackgroundColor = Xamarin.Forms.Color.Transparent;
                 }

@@ -32,6 +32,7 @@ foreach (var renderer in natives)
     switch (native)
     {
         case TextView text:
+            text.Draw(new Android.Graphics.Canvas());
             Console.WriteLine($"    text \"{text.Text}\", paint {text.Paint.GetStyle()} width {text.Paint.StrokeWidth} colour {text.Paint.Color}");
             break;
         case WebView web:

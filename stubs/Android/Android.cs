@@ -344,5 +344,10 @@ namespace Android.Widget
         public Graphics.Color TextColor { get; private set; }
 
         public void SetTextColor(Graphics.Color color) => TextColor = color;
+
+        /// <summary>
+        /// As Android's text view does, each draw sets the paint's colour to the text colour.
+        /// </summary>
+        protected override void OnDraw(Graphics.Canvas canvas) => Paint.Color = TextColor;
     }
 }

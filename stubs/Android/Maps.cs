@@ -42,8 +42,24 @@ namespace Xamarin.Forms.Maps.Android
             if (Control == null && e.NewElement != null)
             {
                 SetNativeControl(new MapView(Context));
-                NativeMap = Control.Map;
             }
+        }
+
+        /// <summary>
+        /// As the map view's GetMapAsync does, the map is ready later than the element: once it is shown.
+        /// </summary>
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+            if (Control != null && NativeMap == null)
+            {
+                NativeMap = Control.Map;
+                OnMapReady(NativeMap);
+            }
+        }
+
+        protected virtual void OnMapReady(GoogleMap map)
+        {
         }
     }
 }

@@ -56,11 +56,14 @@ namespace ValteTra.Tests
         public async Task WebViewGrowsToItsPageAndTurnsTransparent()
         {
             var view = new CustomWebView { Source = new HtmlWebViewSource { Html = "<h1>Opening day</h1><p>Teal</p><p>Wood ducks</p>" } };
+            var later = new CustomWebView { Source = new HtmlWebViewSource { Html = "<p>Pintails</p>" } };
 
-            var renderer = Show<CustomWebViewRenderer>(view);
+            var renderer = (CustomWebViewRenderer)Platform.CreateRendererWithContext(view, Activity);
+            Platform.CreateRendererWithContext(later, Activity);
+            Activity.SetContentView(renderer);
             await renderer.Control.Loading;
 
-            Assert.Equal(3 * Android.Webkit.WebView.LineHeight, view.HeightRequest);
+            Assert.Equal((3 * Android.Webkit.WebView.LineHeight, -1d), (view.HeightRequest, later.HeightRequest));
             Assert.Equal(Xamarin.Forms.Color.Transparent, view.BackgroundColor);
             Assert.Equal(0, renderer.Control.BackgroundColor.A);
         }
@@ -70,12 +73,16 @@ namespace ValteTra.Tests
         {
             var label = new StrokeLabel { Text = "Flyway", StrokeColor = Xamarin.Forms.Color.Red, StrokeThickness = 3 };
 
-            var paint = Show<StrokeLabelRenderer>(label).Control.Paint;
+            var renderer = Show<StrokeLabelRenderer>(label);
+            var paint = renderer.Control.Paint;
+            renderer.Control.Draw(new Android.Graphics.Canvas());
             Assert.Equal((3f, "#FFFF0000", Paint.Style.Stroke), (paint.StrokeWidth, paint.Color.ToString(), paint.GetStyle()));
 
             label.StrokeThickness = 5;
             label.StrokeColor = Xamarin.Forms.Color.Blue;
+            renderer.Control.Draw(new Android.Graphics.Canvas());
             Assert.Equal((5f, "#FF0000FF"), (paint.StrokeWidth, paint.Color.ToString()));
+            renderer.SetElement(null);
         }
 
         [Fact]
@@ -99,9 +106,9 @@ namespace ValteTra.Tests
         public async Task HeatMapOverlayFollowsPositionsRadiusAndEnabled()
         {
             var map = new HeatMapOverlayMap { Radius = 30 };
+            map.HeatmapPositions.Add(new Position(34.5, -91.5));
             var native = Show<HeatMapOverlayMapRenderer>(map).Control.Map;
 
-            map.HeatmapPositions.Add(new Position(34.5, -91.5));
             await Eventually(() => native.TileOverlays.Count == 1);
             var overlay = native.TileOverlays.Single();
             var provider = (HeatmapTileProvider)overlay.Options.TileProvider;
@@ -121,6 +128,10 @@ namespace ValteTra.Tests
             map.HeatMapEnabled = false;
             Assert.Equal(0d, provider.Opacity);
             Assert.Equal(7, overlay.CacheClears);
+
+            map.HeatmapPositions.Add(new Position(36.1, -90.1));
+            await Eventually(() => provider.Data.Count == 1);
+            Assert.Equal(0d, provider.Opacity);
         }
 
         [Fact]

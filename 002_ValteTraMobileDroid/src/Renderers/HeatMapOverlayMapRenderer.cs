@@ -7,8 +7,10 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Net.Http;
+using System.Reactive;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
+using System.Reactive.Subjects;
 using Android.Gms.Maps;
 using ValteTra.Mobile.Droid.Renderers;
 using ValteTra.Mobile.UserInterface.Views;
@@ -35,6 +37,10 @@ namespace ValteTra.Mobile.Droid.Renderers
         /// Holds the collection subscription so Dispose can end it.
         /// </summary>
         private readonly SerialDisposable _pinsChangedDisposable = new SerialDisposable();
+        /// <summary>
+        /// Signals that the native map is ready, so positions that came before it are drawn then.
+        /// </summary>
+        private readonly Subject<Unit> _mapReady = new Subject<Unit>();
 
         public HeatMapOverlayMapRenderer(Context context) : base(context)
         {
@@ -48,18 +54,21 @@ namespace ValteTra.Mobile.Droid.Renderers
             {
                 if (Element is HeatMapOverlayMap hmom)
                 {
-                    // The position list is rebuilt off the UI thread, then applied to the overlay
-                    // on the main thread, because the native map objects must be touched there.
+                    // The position list is copied where the collection changes, as it may change
+                    // again while another thread reads it, then applied to the overlay on the main
+                    // thread, because the native map objects must be touched there.
                     Observable
                         .FromEventPattern<System.Collections.Specialized.NotifyCollectionChangedEventHandler,
                             System.Collections.Specialized.NotifyCollectionChangedEventArgs>(
                             x => hmom.HeatmapPositions.CollectionChanged += x,
                             x => hmom.HeatmapPositions.CollectionChanged -= x)
-                        .ObserveOn(RxApp.TaskpoolScheduler)
+                        .Select(_ => Unit.Default)
+                        .Merge(_mapReady)
                         .Where(_ => NativeMap is not null)
                         .Select(e =>
                             hmom?.HeatmapPositions?.Select(x => new LatLng(x.Latitude, x.Longitude)).ToList())
                         .IsNotNull()
+                        .ObserveOn(RxApp.TaskpoolScheduler)
                         .ObserveOn(RxApp.MainThreadScheduler)
                         .Subscribe(x =>
                         {
@@ -97,9 +106,8 @@ namespace ValteTra.Mobile.Droid.Renderers
                                 _provider.SetData(x);
                             }
 
-                            // This follows the data alone and overrides the HeatMapEnabled opacity
-                            // on every collection change.
-                            _provider.SetOpacity(hasData ? 1d : 0d);
+                            // This follows the data and HeatMapEnabled on every collection change.
+                            _provider.SetOpacity(hasData && hmom.HeatMapEnabled ? 1d : 0d);
 
                             // Tiles are cached, so they must be cleared for any data, radius or
                             // opacity change to show.
@@ -109,6 +117,12 @@ namespace ValteTra.Mobile.Droid.Renderers
                 }
             }
 
+        }
+
+        protected override void OnMapReady(GoogleMap map)
+        {
+            base.OnMapReady(map);
+            _mapReady.OnNext(Unit.Default);
         }
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)

@@ -29,8 +29,9 @@ namespace ValteTra.Mobile.Droid.Renderers
         {
             base.OnElementChanged(e);
             // Applied to every new element; the cast in SetStroke assumes the element is a
-            // StrokeLabel.
-            SetStroke();
+            // StrokeLabel. A change to no element has nothing to stroke.
+            if (e.NewElement != null)
+                SetStroke();
         }
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -47,7 +48,8 @@ namespace ValteTra.Mobile.Droid.Renderers
         {
             var label = (StrokeLabel)Element;
             Control.Paint.StrokeWidth = (float)label.StrokeThickness;
-            Control.Paint.Color = label.StrokeColor.ToAndroid();
+            // The text view paints with its text colour on each draw, so the stroke colour is set as that.
+            Control.SetTextColor(label.StrokeColor.ToAndroid());
             // Switching to stroke style makes the native text draw as outlines only, with no fill.
             Control.Paint.SetStyle(Paint.Style.Stroke);
         }
