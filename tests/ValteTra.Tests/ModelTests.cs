@@ -43,6 +43,7 @@ namespace ValteTra.Tests
             Assert.Equal(1, log.LogLogSpecies[0].TotalBands);
             Assert.Equal("6 birds (3D / 3H) – 1 photo | North marsh", log.LoggedSpeciesDisplay);
             Assert.False(log.LocationIsNull);
+            Assert.True(new Log().LocationIsNull);
         }
 
         [Fact]

@@ -450,9 +450,8 @@ namespace ValteTra.Models.Journal
         {
             get
             {
-                // This compares against the empty string, so a null LogLocation makes the result
-                // false even when LogStateID is 0.
-                return LogLocation == string.Empty && LogStateID == 0;
+                // A null LogLocation, as on a new log, is as missing as an empty one.
+                return string.IsNullOrEmpty(LogLocation) && LogStateID == 0;
             }
         }
 
