@@ -48,7 +48,9 @@ namespace ValteTra.Mobile.Droid.Renderers
         {
             var label = (StrokeLabel)Element;
             Control.Paint.StrokeWidth = (float)label.StrokeThickness;
-            // The text view paints with its text colour on each draw, so the stroke colour is set as that.
+            Control.Paint.Color = label.StrokeColor.ToAndroid();
+            // The text view resets the paint colour from its text colour on each draw, so the stroke
+            // colour is set as that colour too.
             Control.SetTextColor(label.StrokeColor.ToAndroid());
             // Switching to stroke style makes the native text draw as outlines only, with no fill.
             Control.Paint.SetStyle(Paint.Style.Stroke);
