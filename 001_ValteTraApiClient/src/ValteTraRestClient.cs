@@ -140,11 +140,11 @@ namespace ValteTra.ApiClient
                 "duwaterfowlerslogservice/GetLogUserIDByWebID?apikey=" + apiKey + "&webID=" + webId);
         }
 
-        public Task<RestResponse<ArrayOfLogHeader, RestError>> GetLogHeadersBySeasonID(string apiKey, int sessionId,
+        public Task<RestResponse<ArrayOfLogHeader, RestError>> GetLogHeadersBySeasonID(string apiKey, int seasonId,
             CancellationToken token = default)
         {
             return SendAsync<ArrayOfLogHeader>(token, HttpMethod.Get,
-                $"duwaterfowlerslogservice/GetLogHeadersBySeasonID?apikey={apiKey}&seasonID={sessionId}");
+                $"duwaterfowlerslogservice/GetLogHeadersBySeasonID?apikey={apiKey}&seasonID={seasonId}");
         }
 
         public Task<RestResponse<ArrayOfSeason, RestError>> GetSeasonsByLogUserID(string apiKey, int logUserId,
