@@ -21,7 +21,7 @@ namespace ValteTra.Mobile.Droid.Renderers
         private string debugAdId;
 
         private Android.Gms.Ads.AdView adView;
-        private AdSize adSize = new AdSize(320, 50);
+        private AdSize adSize = AdSize.Banner;
 
         public AdViewRenderer(Context context) : base(context)
         {
