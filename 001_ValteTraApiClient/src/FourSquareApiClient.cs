@@ -14,7 +14,7 @@ namespace ValteTra.ApiClient
         /// <summary>
         /// The places service; runs and tests here point it at the local stand-in.
         /// </summary>
-        public static string BaseAddress { get; set; } = $"https://api.foursquare.com";
+        public static string BaseAddress { get; set; } = "https://api.foursquare.com";
 
         public FourSquareApiClient(string apiKey, HttpMessageHandler httpMessageHandler) : base(BaseAddress, null, null, httpMessageHandler)
         {

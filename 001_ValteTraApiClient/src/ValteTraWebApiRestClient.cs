@@ -15,7 +15,7 @@ namespace ValteTra.ApiClient
         /// <summary>
         /// The users web API that AddNewUserToTbUsers calls; runs and tests here point it at the local stand-in.
         /// </summary>
-        public static string UsersWebApiAddress { get; set; } = $"https://webapi.wetlands.example/";
+        public static string UsersWebApiAddress { get; set; } = "https://webapi.wetlands.example/";
 
         #endregion
 
@@ -32,12 +32,12 @@ namespace ValteTra.ApiClient
 
         public Task<RestResponse<ModalContent, RestError>> GetHomeModalContent(CancellationToken token = default(CancellationToken))
         {
-            return SendAsync<ModalContent>(token, HttpMethod.Get, $"duapp/appsettings/gethomemodalcontent");
+            return SendAsync<ModalContent>(token, HttpMethod.Get, "duapp/appsettings/gethomemodalcontent");
         }
 
         public Task<RestResponse<HomeNavItem, RestError>> GetHomeNavItemContent(CancellationToken token = default(CancellationToken))
         {
-            return SendAsync<HomeNavItem>(token, HttpMethod.Get, $"duapp/appsettings/gethomenavitem");
+            return SendAsync<HomeNavItem>(token, HttpMethod.Get, "duapp/appsettings/gethomenavitem");
         }
 
         #endregion
@@ -46,7 +46,7 @@ namespace ValteTra.ApiClient
 
         public Task<RestResponse<MigrationSettings, RestError>> GetMigrationMapSettings(CancellationToken token = default(CancellationToken))
         {
-            return SendAsync<MigrationSettings>(token, HttpMethod.Get, $"duapp/appsettings/getmigrationmapsettings");
+            return SendAsync<MigrationSettings>(token, HttpMethod.Get, "duapp/appsettings/getmigrationmapsettings");
         }
 
         public Task<RestResponse<AccuWeatherApiInformation, RestError>> GetAccuWeatherApiInformation(string apiKey, CancellationToken token = default(CancellationToken))
@@ -84,9 +84,7 @@ namespace ValteTra.ApiClient
 
             try
             {
-                var webapiRequestTask = new HttpClient().GetAsync(uri);
-
-                return webapiRequestTask;
+                return new HttpClient().GetAsync(uri);
             }
             catch (Exception)
             {
@@ -104,9 +102,7 @@ namespace ValteTra.ApiClient
 
             try
             {
-                var webapiRequestTask = client.SendAsync(request, HttpCompletionOption.ResponseContentRead);
-
-                return webapiRequestTask;
+                return client.SendAsync(request, HttpCompletionOption.ResponseContentRead);
             }
             catch (Exception)
             {

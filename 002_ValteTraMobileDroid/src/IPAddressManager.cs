@@ -42,8 +42,7 @@ namespace ValteTra.Mobile.Droid
             if (!response.IsSuccessStatusCode)
                 return string.Empty;
 
-            string result = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-            return result;
+            return await response.Content.ReadAsStringAsync().ConfigureAwait(false);
         }
     }
 }

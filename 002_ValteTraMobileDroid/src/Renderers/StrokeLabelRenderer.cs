@@ -103,7 +103,7 @@ namespace ValteTra.Mobile.Droid.Renderers
             protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
             {
                 //Parameter measuring
-                String currentText = (String)borderText.Text;
+                String currentText = borderText.Text;
                 // Keeps the outline copy's text the same as the visible text before measuring.
                 if (currentText == null || !currentText.Equals(this.Text))
                 {

@@ -17,8 +17,7 @@ namespace ValteTra.Models.Extensions
 
             try
             {
-                var dt = Convert.ToDateTime(dateStr);
-                return dt;
+                return Convert.ToDateTime(dateStr);
             }
             catch
             {
