@@ -36,7 +36,7 @@ namespace ValteTra.Mobile.Droid.Renderers
         /// <summary>
         /// Holds the collection subscription so Dispose can end it.
         /// </summary>
-        private readonly SerialDisposable _pinsChangedDisposable = new SerialDisposable();
+        private readonly SerialDisposable _positionsChangedDisposable = new SerialDisposable();
         /// <summary>
         /// Signals that the native map is ready, so positions that came before it are drawn then.
         /// </summary>
@@ -65,7 +65,7 @@ namespace ValteTra.Mobile.Droid.Renderers
                         .Select(_ => Unit.Default)
                         .Merge(_mapReady)
                         .Where(_ => NativeMap is not null)
-                        .Select(e =>
+                        .Select(_ =>
                             hmom?.HeatmapPositions?.Select(x => new LatLng(x.Latitude, x.Longitude)).ToList())
                         .IsNotNull()
                         .ObserveOn(RxApp.TaskpoolScheduler)
@@ -112,7 +112,7 @@ namespace ValteTra.Mobile.Droid.Renderers
                             // Tiles are cached, so they must be cleared for any data, radius or
                             // opacity change to show.
                             _overlay.ClearTileCache();
-                        }).DisposeWith(_pinsChangedDisposable);
+                        }).DisposeWith(_positionsChangedDisposable);
 
                 }
             }
@@ -176,7 +176,7 @@ namespace ValteTra.Mobile.Droid.Renderers
             {
                 // The subscription is ended first so no update can reach the overlay while it is
                 // being removed.
-                _pinsChangedDisposable?.Dispose();
+                _positionsChangedDisposable?.Dispose();
                 _overlay?.Remove();
                 _tileOverlayOptions?.Dispose();
                 _provider?.Dispose();

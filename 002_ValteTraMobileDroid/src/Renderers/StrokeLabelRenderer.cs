@@ -69,20 +69,20 @@ namespace ValteTra.Mobile.Droid.Renderers
             /// Pairs this view with a hidden second TextView that draws the outline under the
             /// normal text.
             /// </summary>
-            public StrokeTextView(Context context, float OriTextSize, Xamarin.Forms.Color StrokeTextViewColor, int StrokeThickness) : base(context)
+            public StrokeTextView(Context context, float originalTextSize, Xamarin.Forms.Color strokeColor, int strokeThickness) : base(context)
             {
                 borderText = new TextView(context);
-                borderText.TextSize = OriTextSize;
-                this.TextSize = OriTextSize;
-                Init(StrokeTextViewColor, StrokeThickness);
+                borderText.TextSize = originalTextSize;
+                this.TextSize = originalTextSize;
+                Init(strokeColor, strokeThickness);
             }
 
-            public void Init(Xamarin.Forms.Color StrokeTextViewColor, int StrokeThickness)
+            public void Init(Xamarin.Forms.Color strokeColor, int strokeThickness)
             {
-                TextPaint tp = borderText.Paint;
-                tp.StrokeWidth = StrokeThickness;
-                tp.SetStyle(Paint.Style.Stroke);
-                borderText.SetTextColor(StrokeTextViewColor.ToAndroid());
+                TextPaint borderPaint = borderText.Paint;
+                borderPaint.StrokeWidth = strokeThickness;
+                borderPaint.SetStyle(Paint.Style.Stroke);
+                borderText.SetTextColor(strokeColor.ToAndroid());
                 // The gravity is copied once here, so a later gravity change on this view is not
                 // passed to the outline copy.
                 borderText.Gravity = this.Gravity;

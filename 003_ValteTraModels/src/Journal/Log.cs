@@ -467,11 +467,11 @@ namespace ValteTra.Models.Journal
             {
                 var drakes = TotalDrakes;
                 var hens = TotalHens;
-                var value = drakes + hens;
+                var birds = drakes + hens;
                 var photos = LogLogPhotos?.Count ?? 0;
                 // For example, 2 drakes and 1 hen give "3 birds (2D / 1H)", and 1 bird in total
                 // uses the singular "bird".
-                var displayBirds = value > 0 ? value == 1 ? $"{value} bird ({drakes}D / {hens}H)" : $"{value} birds ({drakes}D / {hens}H)" : _noBirds;
+                var displayBirds = birds > 0 ? birds == 1 ? $"{birds} bird ({drakes}D / {hens}H)" : $"{birds} birds ({drakes}D / {hens}H)" : _noBirds;
                 // For example, 1 photo gives "1 photo". A null photo list counts as 0.
                 var displayPhotos = photos > 0 ? photos == 1 ? $"{photos} photo" : $"{photos} photos" : _noPhotos;
                 // When the location is null or empty, TrimEnd removes the trailing " |", giving
