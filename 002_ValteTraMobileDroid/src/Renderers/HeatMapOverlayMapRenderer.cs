@@ -68,7 +68,6 @@ namespace ValteTra.Mobile.Droid.Renderers
                         .Select(_ =>
                             hmom?.HeatmapPositions?.Select(x => new LatLng(x.Latitude, x.Longitude)).ToList())
                         .IsNotNull()
-                        .ObserveOn(RxApp.TaskpoolScheduler)
                         .ObserveOn(RxApp.MainThreadScheduler)
                         .Subscribe(x =>
                         {
